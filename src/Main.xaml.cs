@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
-using RasScript;
 using Newtonsoft.Json;
 
 namespace GAMEASSIST
