@@ -1,8 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Windows;
-using System.Windows.Threading;
-
 namespace GAMEASSIST
 {
     using System;
